@@ -43,6 +43,7 @@ public class TouchCamera : MonoBehaviour {
 		}
 		}
 	 Orbit (t);
+	 t = new Touch();
 	}
 	
 	void Orbit (Touch touch)

@@ -60,7 +60,6 @@ public class parkyeri : MonoBehaviour {
 				
 					zararsayi--;
 				}
-			zararsayi = 0;
 			zarargorsunmu = false;
 			carcontrol.fdamageuzunluk(zararsayi);
 			if(zararsayi <1 ){

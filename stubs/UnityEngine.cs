@@ -82,7 +82,7 @@ namespace UnityEngine {
 		public Vector2 position, deltaPosition;
 		public TouchPhase phase;
 	}
-	public enum TouchPhase { Began, Moved }
+	public enum TouchPhase { Moved }
 	public static class Screen {
 		public static int width = 1080;
 	}

@@ -3,6 +3,7 @@ using UnityEngine;
 using Xunit;
 public class GameTests : IInAppPurchaseResult {
 	const string Park = "solkose sagkose solarkakose sagarkakose";
+	const string Fail = "duvar duvar duvar duvar duvar";
 	bool finished;
 	public void FinishPurchase() => finished = true;
 	static menu Scene() {
@@ -31,7 +32,7 @@ public class GameTests : IInAppPurchaseResult {
 	[Fact]
 	public void OnlyOtherHitsFailTheLevel() {
 		var levels = Scene();
-		Events("Zemin Parking_3 ortaengel");
+		Events("Zemin Parking_3 ortaengel duvar duvar duvar duvar");
 		Assert.False(levels.failed.enabled);
 		Events("duvar");
 		Assert.True(levels.failed.enabled);
@@ -42,9 +43,9 @@ public class GameTests : IInAppPurchaseResult {
 		Scene();
 		var output = new System.IO.StringWriter();
 		System.Console.SetOut(output);
-		Events("duvar duvar duvar " + Park);
+		Events($"{Fail} {Fail} {Fail} {Park}");
 		Assert.Equal(2, output.ToString().Split("shown").Length);
-		Events("duvar duvar duvar duvar");
+		Events($"{Fail} {Fail} {Fail} {Fail}");
 		Assert.Equal(3, output.ToString().Split("shown").Length);
 	}
 	[Fact]
@@ -69,6 +70,10 @@ public class GameTests : IInAppPurchaseResult {
 		Assert.Equal(4.330, camera.position.y, 3);
 		Events("0,1000");
 		Assert.Equal(0.868, camera.position.y, 3);
+		Events("0,-10");
+		Input.touches = [];
+		camera.gameObject.SendMessage("FixedUpdate");
+		Assert.Equal(1.873, camera.position.y, 3);
 	}
 	[Fact]
 	public void HandlerTakesTestSkuAndCreditsCompletedPurchase() {
